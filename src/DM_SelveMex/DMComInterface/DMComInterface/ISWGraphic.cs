@@ -143,4 +143,10 @@ namespace DMComInterface
         [System.Runtime.InteropServices.DispId(6)]
         string TargetName { get; set; }
     }
+
+    [System.Runtime.InteropServices.Guid("5C272A0E-2DA7-4E63-A401-E9D1DE2E6C92")]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+    public interface DMInterfaceEvent
+    {
+    }
 }
