@@ -93,7 +93,7 @@ namespace DMComInterface.Tests
         }
 
         [Fact]
-        public void FormationsUnderOneNameAreRenamed()
+        public void FormationsAreRenamedAndReadBack()
         {
             ISWGraphic sw = new ISWGraphicImpl();
             sw.AddFormation(NewFormation("Sand"));
@@ -103,11 +103,7 @@ namespace DMComInterface.Tests
             AssertFormation(sw, 0, "Sand");
             AssertFormation(sw, 1, "Sand1");
             AssertFormation(sw, 2, "Sand2");
-        }
 
-        [Fact]
-        public void FormationPointOutOfRangeIsMinusOne()
-        {
             IForamtion formation = NewFormation("Sand");
             double x = 0, y = 0, tvd = 0;
             formation.GetPoint(2, ref x, ref y, ref tvd);
