@@ -12,20 +12,20 @@ namespace DMComInterface
     [System.Runtime.InteropServices.ComSourceInterfaces(typeof(DMInterfaceEvent))]
     public class IForamtionImpl : IForamtion
     {
-        public Formation foramtion;
+        public Formation formation;
 
         public void AddToISWGraphic(ISWGraphic sw)
         {
             ISWGraphicImpl swImpl = (ISWGraphicImpl)sw;
             int iRepeatTime = 1;
-            string strFormationName = foramtion.FormationName;
+            string strFormationName = formation.FormationName;
             while(IsSameNameAlreadyHas(swImpl.SWGraphicPtr.Formations, strFormationName))
             {
-                strFormationName = foramtion.FormationName + iRepeatTime.ToString();
+                strFormationName = formation.FormationName + iRepeatTime.ToString();
                 iRepeatTime++;
             }
-            foramtion.FormationName = strFormationName;
-            swImpl.SWGraphicPtr.Formations.Add(foramtion);
+            formation.FormationName = strFormationName;
+            swImpl.SWGraphicPtr.Formations.Add(formation);
         }
 
         public bool IsSameNameAlreadyHas(List<Formation> formations, string name)
@@ -49,25 +49,25 @@ namespace DMComInterface
             clr.G = g;
             clr.B = b;
             clr.A = 255;
-            foramtion.Color = clr;
+            formation.Color = clr;
         }
 
         public void GetColor(ref byte r, ref byte g, ref byte b)
         {
-            r = foramtion.Color.R;
-            g = foramtion.Color.G;
-            b = foramtion.Color.B;
+            r = formation.Color.R;
+            g = formation.Color.G;
+            b = formation.Color.B;
         }
 
         public string FormationName
         {
             get
             {
-                return foramtion.FormationName;
+                return formation.FormationName;
             }
             set
             {
-                foramtion.FormationName = value;
+                formation.FormationName = value;
             }
         }
 
@@ -75,11 +75,11 @@ namespace DMComInterface
         {
             get
             {
-                return foramtion.FormationStyle;
+                return formation.FormationStyle;
             }
             set
             {
-                foramtion.FormationStyle = value;
+                formation.FormationStyle = value;
             }
         }
 
@@ -87,31 +87,31 @@ namespace DMComInterface
         {
             get
             {
-                return foramtion.Lith;
+                return formation.Lith;
             }
             set
             {
-                foramtion.Lith = value;
+                formation.Lith = value;
             }
         }
 
         public void AddPoint(double x, double y, double tvd)
         {
-            foramtion.PointList.Add(new Point3D(x, y, tvd));
+            formation.PointList.Add(new Point3D(x, y, tvd));
         }
 
         public int GetPointSize()
         {
-            return foramtion.PointList.Count;
+            return formation.PointList.Count;
         }
 
         public void GetPoint(int index, ref double x, ref double y, ref double tvd)
         {
-            if (index >= 0 && index < foramtion.PointList.Count)
+            if (index >= 0 && index < formation.PointList.Count)
             {
-                x = foramtion.PointList[index].X;
-                y = foramtion.PointList[index].Y;
-                tvd = foramtion.PointList[index].TVD;
+                x = formation.PointList[index].X;
+                y = formation.PointList[index].Y;
+                tvd = formation.PointList[index].TVD;
             }
             else
             {
@@ -125,11 +125,11 @@ namespace DMComInterface
         {
             get
             {
-                return foramtion.WellNameLeft;
+                return formation.WellNameLeft;
             }
             set
             {
-                foramtion.WellNameLeft = value;
+                formation.WellNameLeft = value;
             }
         }
 
@@ -137,18 +137,18 @@ namespace DMComInterface
         {
             get
             {
-                return foramtion.WellNameRight;
+                return formation.WellNameRight;
             }
             set
             {
-                foramtion.WellNameRight = value;
+                formation.WellNameRight = value;
             }
         }
 
         public IForamtionImpl()
         {
-            foramtion = new Formation();
-            foramtion.PointList = new List<Point3D>();
+            formation = new Formation();
+            formation.PointList = new List<Point3D>();
         }
     }
 }

@@ -42,7 +42,7 @@ namespace DMComInterface
         [System.Runtime.InteropServices.DispId(14)]
         int GetFormationSize();
         [System.Runtime.InteropServices.DispId(15)]
-        void GetFormation(int index, ref IForamtion formatin);
+        void GetFormation(int index, ref IForamtion formation);
 
         [System.Runtime.InteropServices.DispId(16)]
         void AddTarget(ITarget target);

@@ -139,10 +139,10 @@ namespace DMComInterface
             return swGraphic.Formations.Count;
         }
 
-        public void GetFormation(int index, ref IForamtion formatin)
+        public void GetFormation(int index, ref IForamtion formation)
         {
-            IForamtionImpl formImpl = (IForamtionImpl)formatin;
-            formImpl.foramtion = swGraphic.Formations[index];
+            IForamtionImpl formImpl = (IForamtionImpl)formation;
+            formImpl.formation = swGraphic.Formations[index];
         }
 
         public void AddTarget(ITarget target)
