@@ -191,8 +191,7 @@ namespace DMComInterface
                     settings.XmlResolver = null;
                     using (XmlReader reader = XmlReader.Create(stream, settings))
                     {
-                        object obj = serializer.Deserialize(reader);
-                        swGraphic = obj as SWGraphic;
+                        swGraphic = serializer.Deserialize(reader) as SWGraphic;
                     }
                 }
             }
@@ -206,12 +205,9 @@ namespace DMComInterface
         public ISWGraphicImpl()
         {
             swGraphic = new SWGraphic();
-            List<Formation> formations = new List<Formation>();
-            swGraphic.Formations = formations;
-            List<Target> targets = new List<Target>();
-            swGraphic.Targets = targets;
-            List<PathStation> path = new List<PathStation>();
-            swGraphic.DesignedPath = path;
+            swGraphic.Formations = new List<Formation>();
+            swGraphic.Targets = new List<Target>();
+            swGraphic.DesignedPath = new List<PathStation>();
             
         }
     }
